@@ -25,12 +25,11 @@ namespace GarvaNix.SqlClr
 
             for (var i = 0; i < parts.Length; ++i)
             {
-                var str = parts[i];
                 int id;
 
                 // Entries that are blank, non-numeric or outside the int range are skipped
                 // silently rather than failing the whole query.
-                if (!int.TryParse(str, out id))
+                if (!int.TryParse(parts[i], out id))
                     continue;
 
                 yield return id;
